@@ -36,6 +36,7 @@ public class Includes_ExcelReservas : global::System.Web.UI.Page, global::System
                 // Clear up our session used to pass arguments from our parent to this pop-up window.
                 Session.Remove(EXPORT_TO_EXCEL_DS);
             }
+            this.ExportToSpreadsheet(Converter<ReservaExcel>.Convert(dt), "Reservas");
         }
     }
     

@@ -1,0 +1,9 @@
+/// <summary>
+/// Aplicación del sitio GRSalas: el tipo de <code>ApplicationInstance</code> de las páginas y controles.
+/// </summary>
+namespace ASP
+{
+    public class global_asax : System.Web.HttpApplication
+    {
+    }
+}

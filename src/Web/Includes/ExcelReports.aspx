@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="ExcelReport" %>
+<asp:DataGrid ID="grdExcelReport" runat="server" />

@@ -1,0 +1,13 @@
+<%@ Control Language="C#" Inherits="Includes_Toolbar" %>
+<div>
+    <asp:Label ID="lblTitulo" runat="server" />
+    <span id="ctlNuevo" runat="server"><asp:ImageButton ID="btnNuevo" runat="server" ImageUrl="~/Includes/Imagenes/boton.png" AlternateText="Nuevo" OnClick="btnNuevo_Click" /><asp:LinkButton ID="LnkNuevo" runat="server" OnClick="LnkNuevo_Click">Nuevo</asp:LinkButton></span>
+    <span id="ctlBuscar" runat="server"><asp:ImageButton ID="btnBuscar" runat="server" ImageUrl="~/Includes/Imagenes/boton.png" AlternateText="Buscar" OnClick="btnBuscar_Click" /><asp:LinkButton ID="lnkBuscar" runat="server" OnClick="lnkBuscar_Click">Buscar</asp:LinkButton></span>
+    <span id="ctlGuardar" runat="server"><asp:ImageButton ID="btnGuardar" runat="server" ImageUrl="~/Includes/Imagenes/boton.png" AlternateText="Guardar" OnClick="btnGuardar_Click" /><asp:LinkButton ID="lnkGuardar" runat="server" OnClick="lnkGuardar_Click">Guardar</asp:LinkButton></span>
+    <span id="ctlEliminar" runat="server"><asp:ImageButton ID="btnEliminar" runat="server" ImageUrl="~/Includes/Imagenes/boton.png" AlternateText="Eliminar" OnClick="btnEliminar_Click" /><asp:LinkButton ID="lnkEliminar" runat="server" OnClick="lnkEliminar_Click">Eliminar</asp:LinkButton></span>
+    <span id="ctlImprimir" runat="server"><asp:ImageButton ID="btnImprimir" runat="server" ImageUrl="~/Includes/Imagenes/boton.png" AlternateText="Imprimir" OnClick="btnImprimir_Click" /><asp:LinkButton ID="LinkButton2" runat="server" OnClick="lnkImprimir_Click">Imprimir</asp:LinkButton></span>
+    <span id="ctlExcel" runat="server"><asp:ImageButton ID="btnExcel" runat="server" ImageUrl="~/Includes/Imagenes/boton.png" AlternateText="Excel" OnClick="btnExcel_Click" /><asp:LinkButton ID="lnkExcel" runat="server" OnClick="lnkExcel_Click">Excel</asp:LinkButton></span>
+    <span id="ctlSalir" runat="server"><asp:ImageButton ID="btnSalir" runat="server" ImageUrl="~/Includes/Imagenes/boton.png" AlternateText="Salir" OnClick="btnSalir_Click" /><asp:LinkButton ID="LinkButton1" runat="server" OnClick="lnkSalir_Click">Salir</asp:LinkButton></span>
+    <span id="ctlNuevaReserva" runat="server"><asp:ImageButton ID="btnNuevaReserva" runat="server" ImageUrl="~/Includes/Imagenes/boton.png" AlternateText="Nueva reserva" OnClick="btnNuevaReserva_Click" /><asp:LinkButton ID="lnkNuevaReserva" runat="server" OnClick="lnkNuevaReserva_Click">Nueva reserva</asp:LinkButton></span>
+    <span id="ctlAyuda" runat="server"><asp:ImageButton ID="imbAyuda" runat="server" ImageUrl="~/Includes/Imagenes/boton.png" AlternateText="Ayuda" Visible="false" /></span>
+</div>
