@@ -6,7 +6,7 @@ set -eu
 cd "$(dirname "$0")"
 PORT=${PORT:-8080}
 FASTCGI_PORT=${FASTCGI_PORT:-$((PORT + 1))}
-RUN=$PWD/.run
+RUN=$PWD/.run/$PORT
 SITE=$PWD/src/Web
 
 parar() {
