@@ -20,7 +20,7 @@ parar
 dotnet build src/GRSalas.csproj -nologo -v q
 mkdir -p "$RUN"
 sed -e "s|@PORT@|$PORT|g; s|@FASTCGI_PORT@|$FASTCGI_PORT|g; s|@SITE@|$SITE|g; s|@RUN@|$RUN|g" nginx.conf > "$RUN/nginx.conf"
-MONO_IOMAP=all nohup fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:"$FASTCGI_PORT" \
+nohup fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:"$FASTCGI_PORT" \
     > "$RUN/fastcgi.log" 2>&1 &
 echo $! > "$RUN/fastcgi.pid"
 nginx -p "$RUN" -c "$RUN/nginx.conf"
