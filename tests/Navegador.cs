@@ -57,16 +57,11 @@ public sealed class Navegador
 
     private string Leer(HttpResponseMessage respuesta)
     {
-        Assert200(respuesta);
+        Xunit.Assert.True(respuesta.IsSuccessStatusCode, respuesta.RequestMessage.RequestUri + ": " + respuesta.StatusCode);
         this.Respuesta = respuesta;
         byte[] contenido = respuesta.Content.ReadAsByteArrayAsync().Result;
         // Las exportaciones a Excel se escriben en UTF-16.
         this.Html = (this.Archivo != null ? Encoding.Unicode : Encoding.UTF8).GetString(contenido);
         return this.Html;
-    }
-
-    private static void Assert200(HttpResponseMessage respuesta)
-    {
-        Xunit.Assert.True(respuesta.IsSuccessStatusCode, respuesta.RequestMessage.RequestUri + ": " + respuesta.StatusCode);
     }
 }
