@@ -1,9 +1,17 @@
 <%@ Page Language="C#" %>
-<%-- Página de llamada de las pruebas: llena la sesión como lo hacen las páginas del sitio y redirige a ?destino=. --%>
+<%@ Register Src="~/Includes/DatePickerJQ.ascx" TagPrefix="uc" TagName="DatePickerJQ" %>
+<%-- Página de llamada de las pruebas: llena la sesión como lo hacen las páginas del sitio y redirige a ?destino=;
+     con ?fecha= da ese valor a Fecha del selector cuando su caja ya tiene ?texto=, como en un postback. --%>
 <script runat="server">
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Request["idioma"] != null) Session["IDIOMA"] = Request["idioma"];
+        if (Request["fecha"] != null)
+        {
+            dtpFecha.TextBoxResultado.Text = Request["texto"];
+            dtpFecha.Fecha = DateTime.Parse(Request["fecha"], System.Globalization.CultureInfo.InvariantCulture);
+            return;
+        }
         if (Request["error"] != null) Session["DESCRIP_ERROR"] = Request["error"];
         if (Request["report"] == "Log")
         {
@@ -22,3 +30,4 @@
         Response.Redirect(Request["destino"]);
     }
 </script>
+<form runat="server"><uc:DatePickerJQ ID="dtpFecha" runat="server" /></form>

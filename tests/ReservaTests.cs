@@ -47,6 +47,15 @@ public class ReservaTests
     }
 
     [Theory]
+    [InlineData("01/02/26")]
+    [InlineData("xx")]
+    public void Fijar_Fecha_muestra_el_valor_dado_aunque_la_caja_tenga_texto(string texto)
+    {
+        var html = Abrir("Llamador.aspx?fecha=2026-03-15&texto=" + texto).Html;
+        Assert.Matches("<input type=\"text\" value=\"15/03/2026\"[^>]* id=\"dtpFecha_fecha\"", html);
+    }
+
+    [Theory]
     [InlineData("")]
     [InlineData("31/02/2026")]
     public void Guardar_sin_fecha_valida_termina_en_MensajeError(string fecha)

@@ -225,14 +225,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
         }
         set
         {
-            if (fecha.Text != string.Empty)
-            {
-                _fecha = DateTime.Parse(this.fecha.Text);
-            }
-            else
-            {
-                _fecha = value;
-            }
+            _fecha = value;
             if (_fecha != null)
             {
                 try
