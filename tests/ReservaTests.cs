@@ -92,7 +92,7 @@ public class ReservaTests
     {
         var navegador = Abrir();
         Pulsar(navegador, "lnkGuardar", fecha: "15/03/2026", sala: "A");
-        Pulsar(navegador, "LinkButton1");
+        Pulsar(navegador, "lnkSalir");
         Assert.Equal(HttpMethod.Get, navegador.Respuesta.RequestMessage.Method);
         Assert.Empty(navegador.Celdas);
     }

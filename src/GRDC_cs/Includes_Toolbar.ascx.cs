@@ -126,13 +126,13 @@ public class Includes_Toolbar : global::System.Web.UI.UserControl {
     protected global::System.Web.UI.WebControls.ImageButton btnImprimir;
     
     /// <summary>
-    /// LinkButton2 control.
+    /// lnkImprimir control.
     /// </summary>
     /// <remarks>
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::System.Web.UI.WebControls.LinkButton LinkButton2;
+    protected global::System.Web.UI.WebControls.LinkButton lnkImprimir;
     
     /// <summary>
     /// ctlImprimir control.
@@ -180,13 +180,13 @@ public class Includes_Toolbar : global::System.Web.UI.UserControl {
     protected global::System.Web.UI.WebControls.ImageButton btnSalir;
     
     /// <summary>
-    /// LinkButton1 control.
+    /// lnkSalir control.
     /// </summary>
     /// <remarks>
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::System.Web.UI.WebControls.LinkButton LinkButton1;
+    protected global::System.Web.UI.WebControls.LinkButton lnkSalir;
     
     /// <summary>
     /// ctlSalir control.
@@ -341,8 +341,8 @@ public class Includes_Toolbar : global::System.Web.UI.UserControl {
     }
 
     public LinkButton LinkSalir {
-        get { return LinkButton1; }
-        set { LinkButton1 = value; }
+        get { return lnkSalir; }
+        set { lnkSalir = value; }
     }
 
     public event EventHandler Nuevo_Click;
