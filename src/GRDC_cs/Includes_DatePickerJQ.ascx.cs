@@ -101,14 +101,14 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
                 {
                     case 6:
                         string tempCadena = this.fecha.Text;
-                        if (tempCadena.Substring(1, 1).ToString() == "/" & tempCadena.Substring(3, 1).ToString() == "/")
+                        if (tempCadena.Substring(1, 1) == "/" & tempCadena.Substring(3, 1) == "/")
                         {//Introdujo fecha con el separador
                             if (formatoFechaJScript.ToLower() == "mm/dd/yyyy")
                             {//formato me.-dia-año
                                 string tempStr1 = "0" + this.fecha.Text.Substring(0, 1);
                                 string tempStr2 = "0" + this.fecha.Text.Substring(2, 1);
                                 string tempStr3 = this.fecha.Text.Substring(4, 2);
-                                tempStr3 = DateTime.Now.Year.ToString().Substring(0, 2).ToString() + tempStr3;
+                                tempStr3 = DateTime.Now.Year.ToString().Substring(0, 2) + tempStr3;
                                 this.fecha.Text = tempStr1 + "/" + tempStr2 + "/" + tempStr3;
                             }
                             else
@@ -116,7 +116,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
                                 string tempStr1 = "0" + this.fecha.Text.Substring(0, 1);
                                 string tempStr2 = "0" + this.fecha.Text.Substring(2, 1);
                                 string tempStr3 = this.fecha.Text.Substring(4, 2);
-                                tempStr3 = DateTime.Now.Year.ToString().Substring(0, 2).ToString() + tempStr3;
+                                tempStr3 = DateTime.Now.Year.ToString().Substring(0, 2) + tempStr3;
                                 this.fecha.Text = tempStr1 + "/" + tempStr2 + "/" + tempStr3;
                             }
 
@@ -130,7 +130,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
                                 string tempStr1 = this.fecha.Text.Substring(0, 2);
                                 string tempStr2 = this.fecha.Text.Substring(2, 2);
                                 string tempStr3 = this.fecha.Text.Substring(4, 2);
-                                tempStr3 = DateTime.Now.Year.ToString().Substring(0, 2).ToString() + tempStr3;
+                                tempStr3 = DateTime.Now.Year.ToString().Substring(0, 2) + tempStr3;
                                 this.fecha.Text = tempStr1 + "/" + tempStr2 + "/" + tempStr3;
                             }
                             else
@@ -138,7 +138,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
                                 string tempStr1 = this.fecha.Text.Substring(0, 2);
                                 string tempStr2 = this.fecha.Text.Substring(2, 2);
                                 string tempStr3 = this.fecha.Text.Substring(4, 2);
-                                tempStr3 = DateTime.Now.Year.ToString().Substring(0, 2).ToString() + tempStr3;
+                                tempStr3 = DateTime.Now.Year.ToString().Substring(0, 2) + tempStr3;
                                 this.fecha.Text = tempStr1 + "/" + tempStr2 + "/" + tempStr3;
                             }
 
@@ -161,7 +161,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
                             string tempStr1 = this.fecha.Text.Substring(0, 2);
                             string tempStr2 = this.fecha.Text.Substring(3, 2);
                             string tempStr3 = this.fecha.Text.Substring(6, 2);
-                            tempStr3 = DateTime.Now.Year.ToString().Substring(0, 2).ToString() + tempStr3;
+                            tempStr3 = DateTime.Now.Year.ToString().Substring(0, 2) + tempStr3;
                             this.fecha.Text = tempStr1 + "/" + tempStr2 + "/" + tempStr3;
 
                         }
@@ -170,7 +170,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
                             string tempStr1 = this.fecha.Text.Substring(0, 2);
                             string tempStr2 = this.fecha.Text.Substring(3, 2);
                             string tempStr3 = this.fecha.Text.Substring(6, 2);
-                            tempStr3 = DateTime.Now.Year.ToString().Substring(0, 2).ToString() + tempStr3;
+                            tempStr3 = DateTime.Now.Year.ToString().Substring(0, 2) + tempStr3;
                             this.fecha.Text = tempStr1 + "/" + tempStr2 + "/" + tempStr3;
                         }
                         if (DateTime.TryParse(this.fecha.Text, out tempFecha))
@@ -231,7 +231,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
                 try
                 {
                     InitializeCulture();
-                    formatoFecha = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern.ToString();
+                    formatoFecha = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern;
                     FormatosFecha();
                     fecha.Text = ((DateTime)_fecha).ToString(formatoFechaDTPicker);
                 }
@@ -263,11 +263,10 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
     {
 
         if (Session["IDIOMA"] == null) Session.Add("IDIOMA", System.Configuration.ConfigurationManager.AppSettings["IdiomaPorDefecto"].ToString());
-        CultureInfo uiCultureInfo = new CultureInfo(Session["IDIOMA"].ToString());
         Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(Session["IDIOMA"].ToString());
         Thread.CurrentThread.CurrentUICulture = new CultureInfo(Session["IDIOMA"].ToString());
 
-        formatoFecha = System.Threading.Thread.CurrentThread.CurrentUICulture.DateTimeFormat.ShortDatePattern.ToString();
+        formatoFecha = System.Threading.Thread.CurrentThread.CurrentUICulture.DateTimeFormat.ShortDatePattern;
 
 
         switch (formatoFecha)
@@ -343,7 +342,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
     {
         System.Text.StringBuilder sbScript = new System.Text.StringBuilder();
         System.IO.StringWriter strScript = new System.IO.StringWriter(sbScript);
-        string uniqueName = this.fecha.UniqueID.ToString();
+        string uniqueName = this.fecha.UniqueID;
         uniqueName += "fecha";
         strScript.WriteLine("<script>");
         strScript.WriteLine("var " + uniqueName + " = '" + AutoFecha.ToString().ToLower() + "';");
