@@ -21,7 +21,7 @@ public class ExcelReport : global::System.Web.UI.Page, global::System.Web.Sessio
     /// </summary>
     protected new global::System.Web.Profile.DefaultProfile Profile {
         get {
-            return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));
+            return (global::System.Web.Profile.DefaultProfile)this.Context.Profile;
         }
     }
     
@@ -30,7 +30,7 @@ public class ExcelReport : global::System.Web.UI.Page, global::System.Web.Sessio
     /// </summary>
     protected global::ASP.global_asax ApplicationInstance {
         get {
-            return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
+            return (global::ASP.global_asax)this.Context.ApplicationInstance;
         }
     }
     
@@ -38,8 +38,8 @@ public class ExcelReport : global::System.Web.UI.Page, global::System.Web.Sessio
     /// Recibe los datos a ser mostrado en excel via sesión.
     /// </summary>
     protected void Page_Load(object sender, System.EventArgs e) {
-        if ((Page.IsPostBack == false)) {
-            if ((Session[EXPORT_TO_EXCEL_DS] != null)) {
+        if (!Page.IsPostBack) {
+            if (Session[EXPORT_TO_EXCEL_DS] != null) {
                 this.grdExcelReport.DataSource = Session[EXPORT_TO_EXCEL_DS];
                 this.grdExcelReport.DataBind();
                 // Clear up our session used to pass arguments from our parent to this pop-up window.

@@ -12,7 +12,7 @@ public class Includes_ExcelReservas : global::System.Web.UI.Page, global::System
     /// </summary>
     protected new global::System.Web.Profile.DefaultProfile Profile {
         get {
-            return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));
+            return (global::System.Web.Profile.DefaultProfile)this.Context.Profile;
         }
     }
     
@@ -21,7 +21,7 @@ public class Includes_ExcelReservas : global::System.Web.UI.Page, global::System
     /// </summary>
     protected global::ASP.global_asax ApplicationInstance {
         get {
-            return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
+            return (global::ASP.global_asax)this.Context.ApplicationInstance;
         }
     }
     
@@ -29,14 +29,14 @@ public class Includes_ExcelReservas : global::System.Web.UI.Page, global::System
     /// Recibe los datos a ser mostrado en excel via sesión.
     /// </summary>
     protected void Page_Load(object sender, System.EventArgs e) {
-        if ((Page.IsPostBack == false)) {
-            System.Collections.Generic.List<ReservaExcel> dt = new System.Collections.Generic.List<ReservaExcel>();
-            if ((Session[EXPORT_TO_EXCEL_DS] != null)) {
-                dt = ((System.Collections.Generic.List<ReservaExcel>)(Session[EXPORT_TO_EXCEL_DS]));
+        if (!Page.IsPostBack) {
+            System.Collections.Generic.List<ReservaExcel> reservas = new System.Collections.Generic.List<ReservaExcel>();
+            if (Session[EXPORT_TO_EXCEL_DS] != null) {
+                reservas = (System.Collections.Generic.List<ReservaExcel>)Session[EXPORT_TO_EXCEL_DS];
                 // Clear up our session used to pass arguments from our parent to this pop-up window.
                 Session.Remove(EXPORT_TO_EXCEL_DS);
             }
-            this.ExportToSpreadsheet(Converter<ReservaExcel>.Convert(dt), "Reservas");
+            this.ExportToSpreadsheet(Converter<ReservaExcel>.Convert(reservas), "Reservas");
         }
     }
     
@@ -57,16 +57,15 @@ public class Includes_ExcelReservas : global::System.Web.UI.Page, global::System
         // para tener titulos en nuestras columnas.
         string tab = "";
         foreach (System.Data.DataColumn dc in DT.Columns) {
-            Response.Write((tab + dc.ColumnName));
+            Response.Write(tab + dc.ColumnName);
             tab = "\t";
         }
         Response.Write("\n");
         // imprimimos los datos de la tabla.
-        int i;
         foreach (System.Data.DataRow dr in DT.Rows) {
             tab = "";
-            for (i = 0; (i < DT.Columns.Count); i++) {
-                Response.Write((tab + dr[i].ToString()));
+            for (int i = 0; i < DT.Columns.Count; i++) {
+                Response.Write(tab + dr[i].ToString());
                 tab = "\t";
             }
             Response.Write("\n");

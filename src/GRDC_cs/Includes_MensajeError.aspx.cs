@@ -55,7 +55,7 @@ public class Includes_MensajeError : global::PageBase, global::System.Web.Sessio
     /// </summary>
     protected new global::System.Web.Profile.DefaultProfile Profile {
         get {
-            return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));
+            return (global::System.Web.Profile.DefaultProfile)this.Context.Profile;
         }
     }
     
@@ -64,7 +64,7 @@ public class Includes_MensajeError : global::PageBase, global::System.Web.Sessio
     /// </summary>
     protected global::ASP.global_asax ApplicationInstance {
         get {
-            return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
+            return (global::ASP.global_asax)this.Context.ApplicationInstance;
         }
     }
     
@@ -84,9 +84,9 @@ public class Includes_MensajeError : global::PageBase, global::System.Web.Sessio
     /// con el texto del mensaje debe ser mostrado.
     /// </summary>
     protected void Page_Load(object sender, System.EventArgs e) {
-        if ((Page.IsPostBack == false) && (Session["DESCRIP_ERROR"] != null)) {
+        if (!Page.IsPostBack && Session["DESCRIP_ERROR"] != null) {
             string pText = Session["DESCRIP_ERROR"].ToString();
-            if ((!(IsPostBack))) {
+            if (!IsPostBack) {
                 this.lblMensaje.Text = pText;
             }
         }

@@ -258,7 +258,7 @@ public class Includes_Toolbar : global::System.Web.UI.UserControl {
     /// </summary>
     protected new global::System.Web.Profile.DefaultProfile Profile {
         get {
-            return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));
+            return (global::System.Web.Profile.DefaultProfile)this.Context.Profile;
         }
     }
     
@@ -267,7 +267,7 @@ public class Includes_Toolbar : global::System.Web.UI.UserControl {
     /// </summary>
     protected global::ASP.global_asax ApplicationInstance {
         get {
-            return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
+            return (global::ASP.global_asax)this.Context.ApplicationInstance;
         }
     }
     
